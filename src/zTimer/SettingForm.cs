@@ -739,9 +739,8 @@ namespace zTimer
         private void numericUpDownCL_ValueChanged(object sender, EventArgs e)
         {
             // This uses the same rule for the closing bell, and it also caps at the start time.
-            // When nothing is stored, the seconds fallback here is "00:01:00" and not the
-            // "00:00:00" the constructor uses.
-            if (DateTime.ParseExact(string.Format("{0:00}", numericUpDownCL.Value) + ":" + string.Format("{0:00}", int.Parse(ParamsServ.Inst.GetValS("RingCLT", "00:01:00").Substring(6, 2))), "mm:ss", null) > DateTime.ParseExact(labelWhiteS.Text, "mm:ss", null))
+            // When nothing is stored, the fallback is the constructor's "00:00:00".
+            if (DateTime.ParseExact(string.Format("{0:00}", numericUpDownCL.Value) + ":" + string.Format("{0:00}", int.Parse(ParamsServ.Inst.GetValS("RingCLT", "00:00:00").Substring(6, 2))), "mm:ss", null) > DateTime.ParseExact(labelWhiteS.Text, "mm:ss", null))
             {
                 numericUpDownCL.Value = int.Parse(labelWhiteS.Text.Substring(0, 2));
                 numericUpDownCLSec.Value = int.Parse(labelWhiteS.Text.Substring(3, 2));
@@ -749,7 +748,7 @@ namespace zTimer
             }
             else
             {
-                ParamsServ.Inst.SetValS("RingCLT", "00:" + string.Format("{0:00}", numericUpDownCL.Value) + ":" + string.Format("{0:00}", int.Parse(ParamsServ.Inst.GetValS("RingCLT", "00:01:00").Substring(6, 2))));
+                ParamsServ.Inst.SetValS("RingCLT", "00:" + string.Format("{0:00}", numericUpDownCL.Value) + ":" + string.Format("{0:00}", int.Parse(ParamsServ.Inst.GetValS("RingCLT", "00:00:00").Substring(6, 2))));
             }
         }
 
@@ -871,7 +870,7 @@ namespace zTimer
         {
             // Closing bell seconds use the stored minutes of "RingCLT" and the same cap at the
             // start time.
-            if (DateTime.ParseExact(string.Format("{0:00}", int.Parse(ParamsServ.Inst.GetValS("RingCLT", "00:01:00").Substring(3, 2))) + ":" + string.Format("{0:00}", numericUpDownCLSec.Value), "mm:ss", null) > DateTime.ParseExact(labelWhiteS.Text, "mm:ss", null))
+            if (DateTime.ParseExact(string.Format("{0:00}", int.Parse(ParamsServ.Inst.GetValS("RingCLT", "00:00:00").Substring(3, 2))) + ":" + string.Format("{0:00}", numericUpDownCLSec.Value), "mm:ss", null) > DateTime.ParseExact(labelWhiteS.Text, "mm:ss", null))
             {
                 numericUpDownCL.Value = int.Parse(labelWhiteS.Text.Substring(0, 2));
                 numericUpDownCLSec.Value = int.Parse(labelWhiteS.Text.Substring(3, 2));
@@ -879,7 +878,7 @@ namespace zTimer
             }
             else
             {
-                ParamsServ.Inst.SetValS("RingCLT", "00:" + string.Format("{0:00}", int.Parse(ParamsServ.Inst.GetValS("RingCLT", "00:01:00").Substring(3, 2))) + ":" + string.Format("{0:00}", numericUpDownCLSec.Value));
+                ParamsServ.Inst.SetValS("RingCLT", "00:" + string.Format("{0:00}", int.Parse(ParamsServ.Inst.GetValS("RingCLT", "00:00:00").Substring(3, 2))) + ":" + string.Format("{0:00}", numericUpDownCLSec.Value));
             }
         }
 

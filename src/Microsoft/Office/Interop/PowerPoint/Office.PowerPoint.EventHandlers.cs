@@ -26,6 +26,60 @@ namespace Microsoft.Office.Interop.PowerPoint
         SlideShowView View {[return: MarshalAs(UnmanagedType.Interface)][DispId(2003)] get;}
     }
 
+    [ComImport]
+    [TypeIdentifier]
+    [Guid("9149349D-5A91-11CF-8700-00AA0060263B")]
+    public interface Presentation
+    {
+    }
+
+    [ComImport]
+    [TypeIdentifier]
+    [Guid("91493457-5A91-11CF-8700-00AA0060263B")]
+    public interface DocumentWindow
+    {
+    }
+
+    /// <summary>
+    /// The application object (CLSID 91493441-5A91-11CF-8700-00AA0060263B); its events are
+    /// reached through EApplication_Event.
+    /// </summary>
+    [ComImport]
+    [TypeIdentifier]
+    [Guid("91493442-5A91-11CF-8700-00AA0060263B")]
+    public interface Application : EApplication_Event
+    {
+    }
+
+    /// <summary>
+    /// The event source of the application. A COM object raises these by DispId.
+    /// </summary>
+    [ComImport]
+    [TypeIdentifier]
+    [Guid("914934C2-5A91-11CF-8700-00AA0060263B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface EApplication
+    {
+        [DispId(2009)]
+        void WindowActivate([MarshalAs(UnmanagedType.Interface), In] Presentation Pres, [MarshalAs(UnmanagedType.Interface), In] DocumentWindow Wn);
+
+        [DispId(2011)]
+        void SlideShowBegin([MarshalAs(UnmanagedType.Interface), In] SlideShowWindow Wn);
+
+        [DispId(2014)]
+        void SlideShowEnd([MarshalAs(UnmanagedType.Interface), In] Presentation Pres);
+    }
+
+    [TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_Event")]
+    public interface EApplication_Event
+    {
+        event EApplication_WindowActivateEventHandler WindowActivate;
+
+        event EApplication_SlideShowBeginEventHandler SlideShowBegin;
+
+        event EApplication_SlideShowEndEventHandler SlideShowEnd;
+    }
+
     /// <summary>
     /// The type library ID and full name let this local copy stand in for the PowerPoint event
     /// delegate at run time. If either differs, it won't match the PowerPoint type.
