@@ -14,7 +14,8 @@ namespace PowerPointStandIn
             StandInApplication powerPoint = new StandInApplication();
             powerPoint.Print = Console.WriteLine;
             Form1 timer = new Form1(powerPoint);
-            // Events come from this thread, as PowerPoint's may come from another one.
+            // Commands are read, and their events raised, on a thread of their own, as PowerPoint's
+            // events may come from another thread than the window's.
             timer.Shown += delegate
             {
                 Thread input = new Thread(delegate() { ReadCommands(powerPoint); });
