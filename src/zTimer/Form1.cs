@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Media;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -104,17 +105,29 @@ namespace zTimer
 
             if (Passed(left, StoredTime("RingYST", "00:01:00")) && ParamsServ.Inst.GetValS("RingYS", "N") == "Y")
             {
-                new SoundPlayer(Properties.Resources.ring).Play();
+                Ring(Properties.Resources.ring);
             }
             if (Passed(left, StoredTime("RingCLT", "00:00:00")) && ParamsServ.Inst.GetValS("RingCL", "N") == "Y")
             {
-                new SoundPlayer(Properties.Resources.ringend).Play();
+                Ring(Properties.Resources.ringend);
             }
             if (Passed(left, TimeSpan.Zero) && slideShow != null && ParamsServ.Inst.GetValS("TimeoutLock", "N") == "Y")
             {
                 slideShow.View.Exit();
             }
             lastLeft = left;
+        }
+
+        private static void Ring(Stream sound)
+        {
+            // Load reads the whole sound first, so the player and the stream can be closed while
+            // it plays.
+            using (sound)
+            using (SoundPlayer player = new SoundPlayer(sound))
+            {
+                player.Load();
+                player.Play();
+            }
         }
 
         private void timer1_Tick(object sender, EventArgs e)

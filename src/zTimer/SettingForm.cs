@@ -6,6 +6,7 @@ using System.Timers;
 using Microsoft.Win32;
 using System.Management;
 using System.Media;
+using System.IO;
 
 namespace zTimer
 {
@@ -779,15 +780,24 @@ namespace zTimer
         private void button1_Click(object sender, EventArgs e)
         {
             // SoundPlayer.Play returns at once and plays on another thread, so the test button
-            // does not block the form. A second click starts the sound again.
-            SoundPlayer sp = new SoundPlayer(zTimer.Properties.Resources.ring);
-            sp.Play();
+            // does not block the form. A second click starts the sound again. Load reads the whole
+            // sound first, so the player and the stream can be closed at once.
+            using (Stream s = zTimer.Properties.Resources.ring)
+            using (SoundPlayer sp = new SoundPlayer(s))
+            {
+                sp.Load();
+                sp.Play();
+            }
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            SoundPlayer sp = new SoundPlayer(zTimer.Properties.Resources.ringend);
-            sp.Play();
+            using (Stream s = zTimer.Properties.Resources.ringend)
+            using (SoundPlayer sp = new SoundPlayer(s))
+            {
+                sp.Load();
+                sp.Play();
+            }
         }
 
         private void numericUpDownWhiteSec_ValueChanged(object sender, EventArgs e)
