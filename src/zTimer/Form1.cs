@@ -32,8 +32,7 @@ namespace zTimer
         {
             InitializeComponent();
             this.powerPoint = powerPoint;
-            TimeLeft = StoredTime("StarTimer", "00:10:00");
-            TimeSettingA();
+            StartFrom("StarTimer", "00:10:00");
         }
 
         public TimeSpan TimeLeft
@@ -118,7 +117,7 @@ namespace zTimer
             lastLeft = left;
         }
 
-        private static void Ring(Stream sound)
+        internal static void Ring(Stream sound)
         {
             // Load reads the whole sound first, so the player and the stream can be closed while
             // it plays.
@@ -180,8 +179,7 @@ namespace zTimer
             BeginInvoke((MethodInvoker)delegate
             {
                 slideShow = Wn;
-                TimeLeft = StoredTime("StarTimer", "00:10:00");
-                TimeSettingA();
+                StartFrom("StarTimer", "00:10:00");
                 clock.Start();
             });
         }

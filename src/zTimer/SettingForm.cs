@@ -6,7 +6,6 @@ using System.Timers;
 using Microsoft.Win32;
 using System.Management;
 using System.Media;
-using System.IO;
 
 namespace zTimer
 {
@@ -780,24 +779,13 @@ namespace zTimer
         private void button1_Click(object sender, EventArgs e)
         {
             // SoundPlayer.Play returns at once and plays on another thread, so the test button
-            // does not block the form. A second click starts the sound again. Load reads the whole
-            // sound first, so the player and the stream can be closed at once.
-            using (Stream s = zTimer.Properties.Resources.ring)
-            using (SoundPlayer sp = new SoundPlayer(s))
-            {
-                sp.Load();
-                sp.Play();
-            }
+            // does not block the form. A second click starts the sound again.
+            Form1.Ring(zTimer.Properties.Resources.ring);
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            using (Stream s = zTimer.Properties.Resources.ringend)
-            using (SoundPlayer sp = new SoundPlayer(s))
-            {
-                sp.Load();
-                sp.Play();
-            }
+            Form1.Ring(zTimer.Properties.Resources.ringend);
         }
 
         private void numericUpDownWhiteSec_ValueChanged(object sender, EventArgs e)
