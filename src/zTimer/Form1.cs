@@ -55,7 +55,7 @@ namespace zTimer
         /// <summary>
         /// Shows TimeLeft with its colour and re-arms both bells.
         /// </summary>
-        public void TimeSettingA()
+        public void ApplyTimeSetting()
         {
             lastLeft = TimeLeft;
             ShowTime();
@@ -223,7 +223,7 @@ namespace zTimer
         private void StartFrom(string name, string defaultValue)
         {
             TimeLeft = StoredTime(name, defaultValue);
-            TimeSettingA();
+            ApplyTimeSetting();
         }
 
         private void shortcut1ToolStripMenuItem_Click(object sender, EventArgs e)

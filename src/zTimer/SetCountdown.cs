@@ -42,7 +42,7 @@ namespace zTimer
             // first, then read back here, so the timer restarts with it.
             Form1 frm = (Form1)this.Owner; 
             frm.TimeLeft = TimeSpan.Parse(ParamsServ.Inst.GetValS("StarTimer", "00:10:00"));
-            frm.TimeSettingA();
+            frm.ApplyTimeSetting();
 
             this.Close();
 

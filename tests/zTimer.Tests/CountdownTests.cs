@@ -26,7 +26,7 @@ namespace zTimer.Tests
                 timer.Show();
                 Assert.Equal("10:00", Ui.Get<Label>(timer, "label1").Text);
                 timer.TimeLeft = TimeSpan.FromSeconds(1.5);
-                timer.TimeSettingA();
+                timer.ApplyTimeSetting();
                 Ui.Get<ToolStripMenuItem>(timer, "startStopToolStripMenuItem").PerformClick();
 
                 HashSet<Color> white = new HashSet<Color>();
@@ -74,7 +74,7 @@ namespace zTimer.Tests
             {
                 timer.Show();
                 timer.TimeLeft = TimeSpan.FromSeconds(1.3);
-                timer.TimeSettingA();
+                timer.ApplyTimeSetting();
                 Ui.Get<ToolStripMenuItem>(timer, "startStopToolStripMenuItem").PerformClick();
                 Ui.Pump(3, () => timer.TimeLeft < TimeSpan.FromSeconds(-0.3));
                 Ui.Pump(1);

@@ -30,7 +30,7 @@ namespace zTimer.Tests
             {
                 timer.Show();
                 timer.TimeLeft = TimeSpan.FromSeconds(30);
-                timer.TimeSettingA();
+                timer.ApplyTimeSetting();
                 powerPoint.Begin();
                 Ui.Pump(0.3);
                 Assert.InRange(timer.TimeLeft, TimeSpan.FromSeconds(299), TimeSpan.FromSeconds(299.9));
